@@ -1,0 +1,1 @@
+CREATE TABLE Meetings (MeetingId INTEGER PRIMARY KEY, MeetingName TEXT, Format TEXT, Location TEXT);

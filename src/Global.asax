@@ -1,0 +1,1 @@
+<%@ Application Inherits="WebGridNew1.MvcApplication" %>
