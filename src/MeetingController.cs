@@ -17,6 +17,7 @@ namespace WebGridNew1.Controllers
             MeetingVM mastervm = new MeetingVM();
             mastervm.MeetingsObj = new List<Meeting>();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
+            dal.Dispose();
             return View(mastervm);
         }
 
@@ -27,6 +28,7 @@ namespace WebGridNew1.Controllers
             MeetingVM mastervm = new MeetingVM();
             mastervm.MeetingsObj = new List<Meeting>();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
+            dal.Dispose();
             var PsMaster = mastervm.MeetingsObj;
             var grid = new WebGrid(source: PsMaster, canPage: false, canSort: false);
             var filename = grid.GetHtml(
@@ -54,9 +56,11 @@ namespace WebGridNew1.Controllers
             MeetingVM mastervm = new MeetingVM();
             mastervm.MeetingsObj = new List<Meeting>();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
+            dal.Dispose();
             var PsMaster = mastervm.MeetingsObj;
             var grid = new GridView();
             grid.DataSource = PsMaster;
+            grid.ShowHeaderWhenEmpty = true;
             grid.DataBind();
             Response.AddHeader(
                "content-disposition",
@@ -107,6 +111,7 @@ namespace WebGridNew1.Controllers
             dal.MeetingMaster.RemoveRange(dal.MeetingMaster.Where(c => c.MeetingId == objMeeting.MeetingId)); //Delete a single row.
             dal.SaveChanges();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
+            dal.Dispose();
             return View(mastervm);
         }
     }
