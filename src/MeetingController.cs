@@ -29,8 +29,7 @@ namespace WebGridNew1.Controllers
             mastervm.MeetingsObj = new List<Meeting>();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
             dal.Dispose();
-            var PsMaster = mastervm.MeetingsObj;
-            var grid = new WebGrid(source: PsMaster, canPage: false, canSort: false);
+            var grid = new WebGrid(source: mastervm.MeetingsObj, canPage: false, canSort: false);
             var filename = grid.GetHtml(
             displayHeader: true,
             columns: grid.Columns
@@ -57,9 +56,8 @@ namespace WebGridNew1.Controllers
             mastervm.MeetingsObj = new List<Meeting>();
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
             dal.Dispose();
-            var PsMaster = mastervm.MeetingsObj;
             var grid = new GridView();
-            grid.DataSource = PsMaster;
+            grid.DataSource = mastervm.MeetingsObj;
             grid.ShowHeaderWhenEmpty = true;
             grid.DataBind();
             Response.AddHeader(
