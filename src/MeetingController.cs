@@ -30,7 +30,7 @@ namespace WebGridNew1.Controllers
             mastervm.MeetingsObj = dal.MeetingMaster.ToList();
             dal.Dispose();
             var grid = new WebGrid(source: mastervm.MeetingsObj, canPage: false, canSort: false);
-            var filename = grid.GetHtml(
+            var html = grid.GetHtml(
             displayHeader: true,
             columns: grid.Columns
                 (
@@ -43,7 +43,7 @@ namespace WebGridNew1.Controllers
             Response.ClearContent();
             Response.AddHeader("content-disposition", "attachment; filename=MeetingDetails.xls");
             Response.ContentType = "application/excel";
-            Response.Write(filename);
+            Response.Write(html);
             Response.End();
             return View(mastervm);
         }
