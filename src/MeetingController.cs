@@ -75,7 +75,7 @@ namespace WebGridNew1.Controllers
             }
 
             int j = 1;
-            //This loop is used to apply stlye to cells based on particular row 
+            //This loop is used to apply style to cells based on particular row 
             foreach (GridViewRow gvrow in grid.Rows)
             {
 
